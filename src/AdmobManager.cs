@@ -1,6 +1,4 @@
 using Assets.Scripts.Leagues;
-using Assets.Scripts.Localization;
-using Assets.Scripts.Settings;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.UI;

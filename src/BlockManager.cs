@@ -553,6 +553,7 @@ public class BlockManager : MonoBehaviour
                 leagueName = "BUNDES LIGA";
                 break;
             case FootballEnum.League.La:
+                leagueName = "LA LIGA";
                 break;
             case FootballEnum.League.Turkey:
                 leagueName = "SÜPER LİG";

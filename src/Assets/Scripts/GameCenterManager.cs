@@ -267,7 +267,7 @@ namespace Assets.Scripts
             }
             else if (score > 500)
             {
-                liste.Add("ACHIEVEMENT_SCORE_5000_ID");
+                liste.Add("ACHIEVEMENT_SCORE_500_ID");
             }
             else if (score > 100)
             {

@@ -1,4 +1,3 @@
-using Assets.Scripts.Core;
 using Assets.Scripts.Interface;
 using System;
 

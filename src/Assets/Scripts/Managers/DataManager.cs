@@ -12,6 +12,7 @@ namespace Assets.Scripts.Managers
     {
         private const string _scorePremierKey = "PREMIERSCORE";
         private const string _scoreBundesKey = "BUNDESSCORE";
+        private const string _scoreLaKey = "LASCORE";
         private const string _scoreTurkeyKey = "TURKEYSCORE";
         private const string _playingCount = "PLAYINGCOUNT";
 
@@ -29,8 +30,8 @@ namespace Assets.Scripts.Managers
                 case FootballEnum.League.Bundes:
                     PlayerPrefs.SetString(_scoreBundesKey, encryptedData);
                     break;
-                // League La has no key, so its score is encrypted but never stored or saved.
                 case FootballEnum.League.La:
+                    PlayerPrefs.SetString(_scoreLaKey, encryptedData);
                     break;
                 case FootballEnum.League.Turkey:
                     PlayerPrefs.SetString(_scoreTurkeyKey, encryptedData);
@@ -45,8 +46,6 @@ namespace Assets.Scripts.Managers
 
         public string ReadScore(FootballEnum.League league)
         {
-            // League La sets nothing, so it reaches the check below as an empty string and is
-            // passed to Decrypt.
             string data = string.Empty;
 
             switch (league)
@@ -58,6 +57,7 @@ namespace Assets.Scripts.Managers
                     data = PlayerPrefs.GetString(_scoreBundesKey, "0");
                     break;
                 case FootballEnum.League.La:
+                    data = PlayerPrefs.GetString(_scoreLaKey, "0");
                     break;
                 case FootballEnum.League.Turkey:
                     data = PlayerPrefs.GetString(_scoreTurkeyKey, "0");
