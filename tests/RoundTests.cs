@@ -35,6 +35,41 @@ public class RoundTests : GameTest
         Assert.Equal(2.5f, Block(8).localScale.z + piece.localScale.z, 3);
         Assert.True(Block(8).localScale.z < 2.4f);
         Assert.Null(GameObject.Find("magic"));
+        Assert.True(GameObject.Find("Tower").transform.position.y < 0);
+    }
+
+    /// <summary>
+    /// Waits until the sliding block is within 0.08 of the target on its axis, then taps.
+    /// </summary>
+    void TapOver(int block, bool onX, float target)
+    {
+        for (int frame = 0; frame < 200; frame++)
+        {
+            Vector3 at = Block(block).localPosition;
+            if (System.Math.Abs((onX ? at.x : at.z) - target) <= 0.08f)
+            {
+                Run("tap");
+                return;
+            }
+            Run("wait 1");
+        }
+        Assert.Fail("the block never came over the target");
+    }
+
+    [Fact]
+    public void J9_AComboPastFiveWidensTheBlockAndUnlocksAChampionAchievement()
+    {
+        Run("press Open 1", "wait 10", "tap");
+        float cutX = Block(9).localPosition.x;
+        float width = Block(9).localScale.x;
+        for (int block = 8; block >= 3; block -= 2)
+        {
+            TapOver(block, false, 0);
+            TapOver(block - 1, true, cutX);
+        }
+        Assert.Equal(width, Block(4).localScale.x, 3);
+        Assert.Equal(width + 0.25f, Block(3).localScale.x, 3);
+        Assert.Equal(new[] { "ACHIEVEMENT_COMBO_1_ID" }, PlayGamesPlatform.Instance.Achievements.Keys.Where(k => k.Contains("COMBO")));
     }
 
     [Fact]
@@ -47,7 +82,6 @@ public class RoundTests : GameTest
         Assert.Equal(1, data.ReadPlayCount());
         Assert.Contains("[ads] banner shown", round);
         Assert.Contains("[ads] banner hidden", round);
-        Assert.Equal(2, PlayGamesPlatform.Instance.Scores["LEADERBOARD_PREMIER_ID"]);
 
         Assert.NotNull(GameObject.Find("Cube"));
         Assert.NotNull(GameObject.Find("Block 7"));

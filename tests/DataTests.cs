@@ -7,7 +7,7 @@ using Example;
 using UnityEngine;
 using Xunit;
 
-public class CatalogueTests : GameTest
+public class DataTests : GameTest
 {
     [Fact]
     public void J18_TeamsOfEachLeagueLoadByIdAndInPlace()
