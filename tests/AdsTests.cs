@@ -10,12 +10,13 @@ public class AdsTests : GameTest
 
     string Capture(System.Action show, int times)
     {
-        int before = Output.Length;
-        for (int i = 0; i < times; i++)
+        return Printed(() =>
         {
-            show();
-        }
-        return Output.Substring(before);
+            for (int i = 0; i < times; i++)
+            {
+                show();
+            }
+        });
     }
 
     [Fact]

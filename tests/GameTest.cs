@@ -45,11 +45,22 @@ public abstract class GameTest
     /// </summary>
     protected string Run(params string[] commands)
     {
-        int start = output.GetStringBuilder().Length;
-        foreach (string command in commands)
+        return Printed(() =>
         {
-            Program.Execute(command);
-        }
+            foreach (string command in commands)
+            {
+                Program.Execute(command);
+            }
+        });
+    }
+
+    /// <summary>
+    /// Runs the action and returns what it printed.
+    /// </summary>
+    protected string Printed(Action action)
+    {
+        int start = output.GetStringBuilder().Length;
+        action();
         return Output.Substring(start);
     }
 
