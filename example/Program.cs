@@ -32,7 +32,13 @@ namespace Example
 
         public static void Main(string[] args)
         {
-            Start(args.Length > 0 ? args[0] : null);
+            string firstScene = args.Length > 0 ? args[0] : null;
+            if (firstScene != null && firstScene != "Start" && firstScene != "Security")
+            {
+                Console.WriteLine("The first scene is Start or Security; the menus and the game are reached from Start.");
+                return;
+            }
+            Start(firstScene);
             string line;
             while (running && (line = Console.ReadLine()) != null)
             {
