@@ -78,11 +78,12 @@ namespace UnityEngine
         /// </summary>
         static void Physics()
         {
+            Collider[] colliders = Object.FindObjectsOfType<Collider>();
             foreach (Rigidbody body in Object.FindObjectsOfType<Rigidbody>())
             {
                 body.velocity = body.velocity + Vector3.down * (Gravity * Time.deltaTime);
                 body.transform.position = body.transform.position + body.velocity * Time.deltaTime;
-                foreach (Collider collider in Object.FindObjectsOfType<Collider>())
+                foreach (Collider collider in colliders)
                 {
                     if (collider.gameObject == body.gameObject)
                     {
