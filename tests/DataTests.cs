@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Assets.Scripts;
+using Assets.Scripts.Interface;
 using Assets.Scripts.Leagues;
 using Assets.Scripts.Managers;
 using Example;
@@ -23,6 +24,19 @@ public class DataTests : GameTest
         new TurkeySuperTeams().LoadTeam(team);
         Assert.Equal("FENERBAHÇE", team.TeamName);
         Assert.Equal("turkey_fenerbahce", team.PurchaseKey);
+
+        // A team keeps the id it was loaded by, so a reload by its stored TeamID gives the same club.
+        for (int league = 1; league <= 4; league++)
+        {
+            ITeam teams = proxy.GetTeams(league);
+            for (int id = 1; id <= teams.TeamCount; id++)
+            {
+                team = teams.LoadTeam(id);
+                Assert.Equal(id, team.TeamID);
+                teams.LoadTeam(team);
+                Assert.Equal(teams.LoadTeam(id).TeamName, team.TeamName);
+            }
+        }
     }
 
     [Fact]

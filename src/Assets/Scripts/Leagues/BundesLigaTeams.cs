@@ -17,14 +17,11 @@ namespace Assets.Scripts.Leagues
 
         /// <summary>
         /// Fills an existing team in place, using its current TeamID as the key. The setup method
-        /// then overwrites TeamID with the club's own number, which can differ from the key. For
-        /// example, key 1 runs Hoffenheim, which sets TeamID to 12. An unknown id leaves the team
-        /// untouched.
+        /// sets TeamID to that same key, so a reload by the stored TeamID gives the same club. An
+        /// unknown id leaves the team untouched.
         /// </summary>
         public void LoadTeam(FootballTeam team)
         {
-            // The same id can give a different club on a second call, because the first call has
-            // already replaced TeamID.
             switch (team.TeamID)
             {
                 case 1:
@@ -143,12 +140,11 @@ namespace Assets.Scripts.Leagues
         #region 1 BayernMunich
         /// <summary>
         /// Every club below sets the same values: price 1000 gold or 2.0 money, locked, and usable
-        /// level 100. Only the id, sprite paths, colours and name differ. The region number follows
-        /// the TeamID each club assigns, not its case key in the switches.
+        /// level 100. Only the id, sprite paths, colours and name differ.
         /// </summary>
         void BayernMunich(FootballTeam team)
         {
-            team.TeamID = 1;
+            team.TeamID = 4;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             // Paths are relative to a Resources folder, so they must match the asset names
@@ -181,7 +177,7 @@ namespace Assets.Scripts.Leagues
         #region 2 HerthaBerlin
         void HerthaBerlin(FootballTeam team)
         {
-            team.TeamID = 2;
+            team.TeamID = 11;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/HerthaBerlin";
@@ -203,7 +199,7 @@ namespace Assets.Scripts.Leagues
         #region 3 Wolfsburg
         void Wolfsburg(FootballTeam team)
         {
-            team.TeamID = 3;
+            team.TeamID = 18;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Wolfsburg";
@@ -225,7 +221,7 @@ namespace Assets.Scripts.Leagues
         #region 4 Koln
         void Koln(FootballTeam team)
         {
-            team.TeamID = 4;
+            team.TeamID = 13;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Koln";
@@ -249,7 +245,7 @@ namespace Assets.Scripts.Leagues
         #region 5 RBLeipzig
         void RBLeipzig(FootballTeam team)
         {
-            team.TeamID = 5;
+            team.TeamID = 14;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/RBLeipzig";
@@ -271,7 +267,7 @@ namespace Assets.Scripts.Leagues
         #region 6 Freiburg
         void Freiburg(FootballTeam team)
         {
-            team.TeamID = 6;
+            team.TeamID = 9;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Freiburg";
@@ -295,7 +291,7 @@ namespace Assets.Scripts.Leagues
         #region 7 Leverkusen
         void Leverkusen(FootballTeam team)
         {
-            team.TeamID = 7;
+            team.TeamID = 3;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Leverkusen";
@@ -319,7 +315,7 @@ namespace Assets.Scripts.Leagues
         #region 8 BorussiaDortmund
         void BorussiaDortmund(FootballTeam team)
         {
-            team.TeamID = 8;
+            team.TeamID = 5;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/BorussiaDortmund";
@@ -341,14 +337,14 @@ namespace Assets.Scripts.Leagues
         #region 9 EintrachtFrankfurt
         void EintrachtFrankfurt(FootballTeam team)
         {
-            team.TeamID = 9;
+            team.TeamID = 8;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/EintrachtFrankfurt";
             team.LockLogo = "Sprites/BundesLiga/Lock/EintrachtFrankfurt";
             team.MoneyPrice = 2.0f;
             team.TeamColors = new Color[] { new Color(0.8f, 0, 0), new Color(0.101f, 0.09f, 0.105f), Color.white };
-            team.TeamName = "EINTRACHT FRANKFURTTO";
+            team.TeamName = "EINTRACHT FRANKFURT";
             team.UsableLevel = 100;
         }
 
@@ -363,7 +359,7 @@ namespace Assets.Scripts.Leagues
         #region 10 Monchengladbach
         void Monchengladbach(FootballTeam team)
         {
-            team.TeamID = 10;
+            team.TeamID = 6;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Monchengladbach";
@@ -387,7 +383,7 @@ namespace Assets.Scripts.Leagues
         #region 11 Darmstadt
         void Darmstadt(FootballTeam team)
         {
-            team.TeamID = 11;
+            team.TeamID = 7;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Darmstadt";
@@ -409,7 +405,7 @@ namespace Assets.Scripts.Leagues
         #region 12 Hoffenheim
         void Hoffenheim(FootballTeam team)
         {
-            team.TeamID = 12;
+            team.TeamID = 1;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Hoffenheim";
@@ -432,7 +428,7 @@ namespace Assets.Scripts.Leagues
         #region 13 Hamburg
         void Hamburg(FootballTeam team)
         {
-            team.TeamID = 13;
+            team.TeamID = 10;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Hamburg";
@@ -454,7 +450,7 @@ namespace Assets.Scripts.Leagues
         #region 14 Ingolstadt
         void Ingolstadt(FootballTeam team)
         {
-            team.TeamID = 14;
+            team.TeamID = 12;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Ingolstadt";
@@ -499,7 +495,7 @@ namespace Assets.Scripts.Leagues
         #region 16 Augsburg
         void Augsburg(FootballTeam team)
         {
-            team.TeamID = 16;
+            team.TeamID = 2;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Augsburg";
@@ -521,7 +517,7 @@ namespace Assets.Scripts.Leagues
         #region 17 Schalke
         void Schalke(FootballTeam team)
         {
-            team.TeamID = 17;
+            team.TeamID = 16;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/Schalke";
@@ -545,9 +541,7 @@ namespace Assets.Scripts.Leagues
         #region 18 WerderBremen
         void WerderBremen(FootballTeam team)
         {
-            // TeamID 18 here matches its case key in both switches, which is not true for most
-            // other clubs.
-            team.TeamID = 18;
+            team.TeamID = 17;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/BundesLiga/WerderBremen";

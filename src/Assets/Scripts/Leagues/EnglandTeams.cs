@@ -328,7 +328,7 @@ namespace Assets.Scripts.Leagues
 
         void Tottenham(FootballTeam team)
         {
-            team.TeamID = 12;
+            team.TeamID = 17;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/England/Tottenham";
@@ -350,7 +350,7 @@ namespace Assets.Scripts.Leagues
 
         void Middlesbrough(FootballTeam team)
         {
-            team.TeamID = 13;
+            team.TeamID = 12;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/England/Middlesbrough";
@@ -370,7 +370,7 @@ namespace Assets.Scripts.Leagues
 
         void Watford(FootballTeam team)
         {
-            team.TeamID = 14;
+            team.TeamID = 18;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/England/Watford";
@@ -392,7 +392,7 @@ namespace Assets.Scripts.Leagues
 
         void WestBromwich(FootballTeam team)
         {
-            team.TeamID = 15;
+            team.TeamID = 19;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/England/WestBromwich";
@@ -434,7 +434,7 @@ namespace Assets.Scripts.Leagues
 
         void WestHamUnited(FootballTeam team)
         {
-            team.TeamID = 17;
+            team.TeamID = 20;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/England/WestHamUnited";
@@ -454,7 +454,7 @@ namespace Assets.Scripts.Leagues
 
         void Southampton(FootballTeam team)
         {
-            team.TeamID = 18;
+            team.TeamID = 13;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/England/Southampton";
@@ -476,7 +476,7 @@ namespace Assets.Scripts.Leagues
 
         void Sunderland(FootballTeam team)
         {
-            team.TeamID = 19;
+            team.TeamID = 15;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/England/Sunderland";
@@ -496,7 +496,7 @@ namespace Assets.Scripts.Leagues
 
         void Stoke(FootballTeam team)
         {
-            team.TeamID = 20;
+            team.TeamID = 14;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/England/Stoke";

@@ -147,7 +147,7 @@ namespace Assets.Scripts.Leagues
         /// </summary>
         private void Antalyaspor(FootballTeam team)
         {
-            team.TeamID = 1;
+            team.TeamID = 4;
             // GoldPrice 1000 and MoneyPrice 2 are the same for every club, so a price change for
             // one club means editing only its filler.
             team.GoldPrice = 1000;
@@ -180,7 +180,7 @@ namespace Assets.Scripts.Leagues
 
         private void Alanyaspor(FootballTeam team)
         {
-            team.TeamID = 2;
+            team.TeamID = 3;
             team.GoldPrice = 1000;
             team.IsLocked = false;
             team.Logo = "Sprites/Turkey/Alanyaspor";
@@ -202,7 +202,7 @@ namespace Assets.Scripts.Leagues
 
         private void Fenerbahce(FootballTeam team)
         {
-            team.TeamID = 3;
+            team.TeamID = 7;
             team.GoldPrice = 1000;
             // Locked clubs pair IsLocked true with a product key. The key must match the store
             // catalog string exactly, including whichever prefix, "turkey_" or "turkish_", that
@@ -229,7 +229,7 @@ namespace Assets.Scripts.Leagues
 
         private void Besiktas(FootballTeam team)
         {
-            team.TeamID = 4;
+            team.TeamID = 5;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/Turkey/Besiktas";
@@ -252,7 +252,7 @@ namespace Assets.Scripts.Leagues
 
         private void Kayserispor(FootballTeam team)
         {
-            team.TeamID = 5;
+            team.TeamID = 13;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/Turkey/Kayserispor";
@@ -276,7 +276,7 @@ namespace Assets.Scripts.Leagues
 
         private void Akhisar(FootballTeam team)
         {
-            team.TeamID = 6;
+            team.TeamID = 2;
             team.GoldPrice = 1000;
             team.IsLocked = false;
             team.Logo = "Sprites/Turkey/Akhisar";
@@ -298,7 +298,7 @@ namespace Assets.Scripts.Leagues
 
         private void Bursaspor(FootballTeam team)
         {
-            team.TeamID = 7;
+            team.TeamID = 6;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/Turkey/Bursaspor";
@@ -320,7 +320,7 @@ namespace Assets.Scripts.Leagues
 
         private void Konyaspor(FootballTeam team)
         {
-            team.TeamID = 8;
+            team.TeamID = 14;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/Turkey/Konyaspor";
@@ -342,7 +342,7 @@ namespace Assets.Scripts.Leagues
 
         private void Genclerbirligi(FootballTeam team)
         {
-            team.TeamID = 9;
+            team.TeamID = 10;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/Turkey/Genclerbirligi";
@@ -364,7 +364,7 @@ namespace Assets.Scripts.Leagues
 
         private void Gaziantepspor(FootballTeam team)
         {
-            team.TeamID = 10;
+            team.TeamID = 9;
             team.GoldPrice = 1000;
             team.IsLocked = false;
             team.Logo = "Sprites/Turkey/Gaziantepspor";
@@ -386,7 +386,7 @@ namespace Assets.Scripts.Leagues
 
         private void Adanaspor(FootballTeam team)
         {
-            team.TeamID = 11;
+            team.TeamID = 1;
             team.GoldPrice = 1000;
             team.IsLocked = false;
             team.Logo = "Sprites/Turkey/Adanaspor";
@@ -408,7 +408,7 @@ namespace Assets.Scripts.Leagues
 
         private void Karabukspor(FootballTeam team)
         {
-            team.TeamID = 12;
+            team.TeamID = 11;
             team.GoldPrice = 1000;
             team.IsLocked = false;
             team.Logo = "Sprites/Turkey/Karabukspor";
@@ -430,7 +430,7 @@ namespace Assets.Scripts.Leagues
 
         private void Galatasaray(FootballTeam team)
         {
-            team.TeamID = 13;
+            team.TeamID = 8;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/Turkey/Galatasaray";
@@ -454,7 +454,7 @@ namespace Assets.Scripts.Leagues
 
         private void Trabzonspor(FootballTeam team)
         {
-            team.TeamID = 14;
+            team.TeamID = 18;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/Turkey/Trabzonspor";
@@ -476,7 +476,7 @@ namespace Assets.Scripts.Leagues
 
         private void Osmanlispor(FootballTeam team)
         {
-            team.TeamID = 15;
+            team.TeamID = 16;
             team.GoldPrice = 1000;
             team.IsLocked = false;
             team.Logo = "Sprites/Turkey/Osmanlispor";
@@ -498,7 +498,7 @@ namespace Assets.Scripts.Leagues
 
         private void Basaksehir(FootballTeam team)
         {
-            team.TeamID = 16;
+            team.TeamID = 15;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/Turkey/Basaksehir";
@@ -520,7 +520,7 @@ namespace Assets.Scripts.Leagues
 
         private void Kasimpasa(FootballTeam team)
         {
-            team.TeamID = 17;
+            team.TeamID = 12;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/Turkey/Kasimpasa";
@@ -542,7 +542,7 @@ namespace Assets.Scripts.Leagues
 
         private void Rizespor(FootballTeam team)
         {
-            team.TeamID = 18;
+            team.TeamID = 17;
             team.GoldPrice = 1000;
             team.IsLocked = true;
             team.Logo = "Sprites/Turkey/Rizespor";
