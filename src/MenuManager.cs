@@ -254,6 +254,7 @@ public class MenuManager : MonoBehaviour
 
     public void CloseSettingDialog()
     {
+        _isSettingDialogOpen = false;
         SettingDialog.SetActive(false);
     }
 

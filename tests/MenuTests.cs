@@ -112,6 +112,7 @@ public class MenuTests : GameTest
         Assert.Contains("SettingDialog/SoundImage: 40-01", settings);
         Assert.Contains("SettingDialog/SoundImage: 39-01", Run("press SettingSound"));
         Assert.DoesNotContain("SettingDialog", Run("press CloseSettingDialog"));
+        Assert.Contains("SettingDialog/ScoreText", Run("press OpenSetting"));
 
         Program.Start(null);
         Assert.Contains("SettingDialog/SoundImage: 39-01", Run("press OpenSetting"));
