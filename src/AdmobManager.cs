@@ -108,7 +108,8 @@ public class AdmobManager : MonoBehaviour
             {
                 interstitial.Show();
                 // Reset and reload happen only after an actual show, so each interstitial object
-                // serves a single display.
+                // serves a single display and is destroyed before the next one is made.
+                interstitial.Destroy();
                 FullCount = 0;
 
                 LoadInterstitial();

@@ -90,6 +90,11 @@ namespace GoogleMobileAds.Api
                 Console.WriteLine("[ads] interstitial shown: " + adUnitId);
             }
         }
+
+        public void Destroy()
+        {
+            loaded = false;
+        }
     }
 
     public class RewardBasedVideoAd
