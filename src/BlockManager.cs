@@ -380,8 +380,7 @@ public class BlockManager : MonoBehaviour
             else
             {
                 comboCount++;
-                // The literal 5 here plays the same role as COMBO_START_AWARD on the X branch.
-                if (comboCount > 5)
+                if (comboCount > COMBO_START_AWARD)
                 {
                     if (_isPlaySound)
                     {
@@ -476,8 +475,7 @@ public class BlockManager : MonoBehaviour
             colorTail = 0;
         }
 
-        Color c;
-         c = new Color();
+        Color c = new Color();
         bool finded = false;
         int i = 0;
         // If TeamColors is empty this loop never finds a match and does not end.
