@@ -12,10 +12,10 @@ public class TeamProxy : MonoBehaviour
     /// Both methods must keep the same mapping of league IDs 1 to 4. Any other ID throws instead of
     /// returning null.
     /// </summary>
-    public FootballTeam GetTeam(int leugeaID, int teamID)
+    public FootballTeam GetTeam(int leagueID, int teamID)
     {
         ITeam team = null;
-        switch (leugeaID)
+        switch (leagueID)
         {
             case 1:
                 team = new EnglandTeams();
