@@ -151,7 +151,7 @@ namespace Assets.Scripts.Security
         public Button Button1;
         public Button Button2;
 
-        private string _passPhaire = "YOUR_PASS_PHRASE";
+        private string _passPhrase = "YOUR_PASS_PHRASE";
 
         // Use this for initialization
         void Start()
@@ -161,7 +161,7 @@ namespace Assets.Scripts.Security
 
         public void Sifrele()
         {
-            Input2.text = StringCipher.Encrypt(Input1.text, _passPhaire);
+            Input2.text = StringCipher.Encrypt(Input1.text, _passPhrase);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace Assets.Scripts.Security
         /// </summary>
         public void Coz()
         {
-            Input3.text = StringCipher.Decrypt(Input2.text, _passPhaire);
+            Input3.text = StringCipher.Decrypt(Input2.text, _passPhrase);
         }
     }
 }
