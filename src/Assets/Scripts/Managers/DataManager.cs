@@ -139,27 +139,25 @@ namespace Assets.Scripts.Managers
         /// </summary>
         public int ReadPlayCount()
         {
-            var data = string.Empty;
-
-            data = PlayerPrefs.GetString(_playingCount, "0");
+            var data = PlayerPrefs.GetString(_playingCount, "0");
 
             Debug.Log("SC1 : " + data);
 
             if (data == "0")
                 return 0;
 
-            var encryptedData = ProxySecurity.Decrypt(data);
+            var decryptedData = ProxySecurity.Decrypt(data);
 
             int convertedData;
 
-            if (int.TryParse(encryptedData, out convertedData))
+            if (int.TryParse(decryptedData, out convertedData))
             {
                 Debug.Log("SC2 " + convertedData);
 
                 return convertedData;
             }
 
-            Debug.Log("SC 3" + encryptedData);
+            Debug.Log("SC 3" + decryptedData);
             return 0;
         }
 
@@ -176,7 +174,7 @@ namespace Assets.Scripts.Managers
         {
             var data = PlayerPrefs.GetInt(_soundSetting, 0);
             // The default is 0, so sound is off until the setting has been written once.
-            return data == 1 ? true : false;
+            return data == 1;
         }
     }
 }
